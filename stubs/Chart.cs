@@ -1,6 +1,4 @@
-// Stand-in for Syncfusion's Windows Forms chart, which no registry here serves:
-// only the members that Form1 calls, drawn with System.Drawing.
-using System;
+// Stand-in for Syncfusion's Windows Forms chart, which no registry here serves.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -13,12 +11,9 @@ namespace Syncfusion.Drawing
 
     public class BrushInfo
     {
-        public BrushInfo(GradientStyle style, Color[] colors)
-        {
-            BackColor = colors[0];
-        }
+        internal Color Color;
 
-        internal Color BackColor { get; }
+        public BrushInfo(GradientStyle style, Color[] colors) => Color = colors[0];
     }
 }
 
@@ -36,12 +31,9 @@ namespace Syncfusion.Windows.Forms.Chart
         public ChartValueType ValueType { get; set; }
     }
 
-    public class ChartPointCollection : List<PointF>
+    public class ChartPoints : List<PointF>
     {
-        public void Add(double x, double y)
-        {
-            Add(new PointF((float)x, (float)y));
-        }
+        public void Add(double x, double y) => Add(new PointF((float)x, (float)y));
     }
 
     public class ChartStyle
@@ -54,27 +46,14 @@ namespace Syncfusion.Windows.Forms.Chart
         public ChartSeriesType Type { get; set; }
         public string Name { get; set; }
         public string Text { get; set; }
-        public ChartPointCollection Points { get; } = new ChartPointCollection();
+        public ChartPoints Points { get; } = new ChartPoints();
         public ScatterConnectType ScatterConnectType { get; set; }
         public ChartStyle Style { get; } = new ChartStyle();
-        internal Color Color => Style.Interior?.BackColor ?? Color.Black;
-
-        internal void Draw(Graphics graphics, PointF[] line, PointF[] markers)
-        {
-            using (Pen pen = new Pen(Color, 2))
-            using (Brush brush = new SolidBrush(Color))
-            {
-                if (line.Length > 1)
-                    graphics.DrawLines(pen, line);
-                foreach (PointF marker in markers)
-                    graphics.FillEllipse(brush, marker.X - 4, marker.Y - 4, 8, 8);
-            }
-        }
     }
 
     public class ChartLegendItem
     {
-        public string Text { get; internal set; }
+        public string Text { get; set; }
     }
 
     public class ChartBorder
@@ -85,81 +64,60 @@ namespace Syncfusion.Windows.Forms.Chart
 
     public class ChartLegend : Control
     {
-        const int Spacing = 8, RowHeight = 20, ShapeWidth = 30;
-        readonly List<ChartSeries> series;
-
-        internal ChartLegend(List<ChartSeries> series)
-        {
-            this.series = series;
-        }
-
+        List<ChartSeries> Series => ((ChartControl)Parent).Series;
         public ChartBorder Border { get; } = new ChartBorder();
         public ChartLegendRepresentationType RepresentationType { get; set; }
 
-        Rectangle ItemBounds(int index)
-        {
-            int width = ShapeWidth + TextRenderer.MeasureText(series[index].Text, Font).Width;
-            return new Rectangle(Spacing, Spacing + index * RowHeight, width, RowHeight);
-        }
+        internal Rectangle ItemBounds(int i) => new Rectangle(8, 8 + 20 * i, 30 + TextRenderer.MeasureText(Series[i].Text, Font).Width, 20);
 
         public ChartLegendItem GetItemBy(Point point)
         {
-            for (int index = 0; index < series.Count; index++)
-                if (ItemBounds(index).Contains(point))
-                    return new ChartLegendItem { Text = series[index].Text };
+            for (int i = 0; i < Series.Count; i++)
+                if (ItemBounds(i).Contains(point))
+                    return new ChartLegendItem { Text = Series[i].Text };
             return null;
-        }
-
-        internal void Place()
-        {
-            int width = Enumerable.Range(0, series.Count).Select(index => ItemBounds(index).Width).DefaultIfEmpty(0).Max() + 2 * Spacing;
-            int height = series.Count * RowHeight + 2 * Spacing;
-            Bounds = new Rectangle(Parent.Width - width - Spacing, (Parent.Height - height) / 2, width, height);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            using (Pen frame = new Pen(Border.ForeColor))
-                e.Graphics.DrawRectangle(frame, 0, 0, Width - 1, Height - 1);
-            for (int index = 0; index < series.Count; index++)
+            e.Graphics.DrawRectangle(new Pen(Border.ForeColor), 0, 0, Width - 1, Height - 1);
+            for (int i = 0; i < Series.Count; i++)
             {
-                Rectangle item = ItemBounds(index);
-                float middle = item.Top + RowHeight / 2;
-                PointF[] line = { new PointF(item.Left, middle), new PointF(item.Left + ShapeWidth - 6, middle) };
-                series[index].Draw(e.Graphics, line, new[] { new PointF(item.Left + ShapeWidth / 2 - 3, middle) });
-                TextRenderer.DrawText(e.Graphics, series[index].Text, Font, new Point(item.Left + ShapeWidth, item.Top + 3), ForeColor);
+                Brush brush = new SolidBrush(Series[i].Style.Interior.Color);
+                e.Graphics.FillRectangle(brush, 8, 17 + 20 * i, 24, 2);
+                e.Graphics.FillEllipse(brush, 16, 14 + 20 * i, 8, 8);
+                e.Graphics.DrawString(Series[i].Text, Font, Brushes.Black, 38, 11 + 20 * i);
             }
         }
     }
 
     public class ChartControl : Control
     {
-        public ChartControl()
-        {
-            Legend = new ChartLegend(Series);
-            Controls.Add(Legend);
-        }
-
         public List<ChartSeries> Series { get; } = new List<ChartSeries>();
         public ChartAxis PrimaryXAxis { get; } = new ChartAxis();
         public ChartLegend Legend { get; }
         public ChartPlacement LegendsPlacement { get; set; }
         public ChartDock LegendPosition { get; set; }
 
+        public ChartControl()
+        {
+            Controls.Add(Legend = new ChartLegend());
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
-            Legend.Place();
-            List<PointF> all = Series.SelectMany(series => series.Points).ToList();
-            if (all.Count == 0)
-                return;
-            float left = all.Min(point => point.X), bottom = all.Min(point => point.Y);
-            float width = Math.Max(all.Max(point => point.X) - left, 1), height = Math.Max(all.Max(point => point.Y) - bottom, 1);
+            Legend.Size = new Size(Enumerable.Range(0, Series.Count).Max(i => Legend.ItemBounds(i).Right) + 8, 20 * Series.Count + 16);
+            Legend.Location = new Point(Width - Legend.Width - 8, (Height - Legend.Height) / 2);
+            IEnumerable<PointF> all = Series.SelectMany(series => series.Points);
+            float maxX = all.Max(point => point.X), maxY = all.Max(point => point.Y);
             foreach (ChartSeries series in Series)
             {
-                PointF[] points = series.Points.Select(point => new PointF(
-                    20 + (point.X - left) / width * (Width - 40),
-                    Height - 20 - (point.Y - bottom) / height * (Height - 40))).ToArray();
-                series.Draw(e.Graphics, series.ScatterConnectType == ScatterConnectType.Line ? points : new PointF[0], points);
+                PointF[] points = series.Points.Select(point => new PointF(20 + point.X / maxX * (Width - 40), Height - 20 - point.Y / maxY * (Height - 40))).ToArray();
+                Pen pen = new Pen(series.Style.Interior.Color, 2);
+                if (series.ScatterConnectType == ScatterConnectType.Line)
+                    e.Graphics.DrawLines(pen, points);
+                foreach (PointF point in points)
+                    e.Graphics.FillEllipse(pen.Brush, point.X - 4, point.Y - 4, 8, 8);
             }
         }
     }
