@@ -54,7 +54,7 @@ namespace LanveTo
         {
             // Control.MousePosition is in screen coordinates, so it is converted to the legend's
             // client space, which both GetItemBy and the tooltip position expect.
-            Point clientPoint = chart.Legend.PointToClient(new System.Drawing.Point(Control.MousePosition.X, Control.MousePosition.Y));
+            Point clientPoint = chart.Legend.PointToClient(Control.MousePosition);
             ChartLegendItem legendItem = chart.Legend.GetItemBy(clientPoint);
             // GetItemBy returns null when the pointer is over the legend but not over an entry.
             if (legendItem != null)
